@@ -448,7 +448,7 @@ namespace 志愿参谋
             // pointer is over a line chart.
             提示窗口.NeedShow = false;
             提示窗口 frm = new 提示窗口();
-            frm.Show();
+            frm.Show(this);
 
             Text = MyData.Selected大学 + " 所在地：" + MyData.Selected查看大学省份 + "      学校说明：" + MyData.Selected说明;
             Text = Text + "          考生排名：" + MyData.Selected排名 + "    录取可能性：" + MyData.Selected可能性;
