@@ -32,6 +32,8 @@ namespace 志愿参谋
             Controls.Add(label1);
             timer1.Interval = 100;
             timer1.Tick += new EventHandler(timer1_Tick);
+            // Shown once at load, it hides at once until there is a hint to show.
+            Shown += new EventHandler(timer1_Tick);
             timer1.Start();
         }
 
