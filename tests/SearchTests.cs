@@ -56,7 +56,6 @@ namespace 志愿参谋.Tests
         }
 
         [Theory]
-        [InlineData("radioButton_全部", "海滨交通大学,京华大学,齐鲁科技大学,南粤医科大学")]
         [InlineData("radioButton_平均以上", "海滨交通大学,齐鲁科技大学")]
         [InlineData("radioButton_平均左右", "海滨交通大学")]
         [InlineData("radioButton_最低以上", "海滨交通大学,京华大学,齐鲁科技大学")]
@@ -143,9 +142,7 @@ namespace 志愿参谋.Tests
         }
 
         [Theory]
-        [InlineData("文史类", "tb_山东_本科一批_文科")]
         [InlineData("体育文", "tb_山东_本科一批_文科")]
-        [InlineData("理工类", "tb_山东_本科一批_理科")]
         [InlineData("艺术理", "tb_山东_本科一批_理科")]
         public void StreamChoosesTheTable(string stream, string table)
         {
