@@ -150,6 +150,10 @@ namespace 志愿参谋
                 string daxue = dr["daxue"].ToString();
                 strSql = strSelect[1] + " and daxue='" + EscapeSql(daxue) + "' " + AddZhuanYe();
                 ds[1] = db.GetDataSet(strSql);
+                if (ds[1] == null)
+                {
+                    return "数据错误";
+                }
                 if (ds[1].Tables[0].Rows[0][0].ToString() == "0")
                 {
                     return "没有所选专业";

@@ -62,8 +62,8 @@ namespace 志愿参谋
                 cb.Name = "cb_" + CheckBoxCount.ToString();
                 CheckBoxCount++;
                 cb.Text = Temp;
-                // A box is ticked when its text occurs anywhere in CheckItem as a substring.
-                if (CheckItem.IndexOf(Temp) >= 0)
+                // A box is ticked when its text is one of the comma-separated items of CheckItem.
+                if (("," + CheckItem + ",").IndexOf("," + Temp + ",") >= 0)
                 {
                     cb.Checked = true;
                 }

@@ -440,8 +440,8 @@ namespace 志愿参谋
 
                 float ValueK;
                 // Sweep angle in degrees: value / total * 360. A value of 30 out of 120 gives 90
-                // degrees.
-                ValueK = (float)(ValueNow / SumValue * 100 * 3.6);
+                // degrees; a zero total gives 0.
+                ValueK = SumValue > 0 ? (float)(ValueNow / SumValue * 100 * 3.6) : 0;
                 Draw扇形(0, Ysize / 2 - 100, 200, DrawChartColor, nowK, ValueK);
 
                 nowK = nowK + ValueK;

@@ -205,9 +205,10 @@ namespace 志愿参谋
 
             MaxNumber = MaxNumber + 1;
 
-            // No lower clamp is applied here, so yscale becomes 0 when Max-Min is under 10, for
+            // yscale is held at 1 or more, as for the other charts, when Max-Min is under 10, for
             // example a single row of 3 people giving Min 0, Max 4.
             yscale = (MaxNumber - MinNumber) / 10;
+            if (yscale < 1) yscale = 1;
 
             NewShowTuBiao(MyTuBiao.ChartType.直方图, ListNames);
         }
@@ -554,12 +555,13 @@ namespace 志愿参谋
             if (ds == null || ds.Tables[0].Rows.Count == 0) return;
             if (chartType == MyTuBiao.ChartType.圆饼图) return;
 
-            // Zoom in halves the vertical step while it stays above a thousandth of the range, and
-            // widens the horizontal step by 10 up to 80. Abs is needed because for rank charts Min
-            // is greater than Max after the swap.
+            // Zoom in halves the vertical step (down to 1) while it stays above a thousandth of the
+            // range, and widens the horizontal step by 10 up to 80. Abs is needed because for rank
+            // charts Min is greater than Max after the swap.
             if (yscale > Math.Abs(MaxNumber - MinNumber) / 1000)
             {
                 yscale = yscale / 2;
+                if (yscale < 1) yscale = 1;
                 xscale = xscale + 10;
                 if (xscale > 80) xscale = 80;
 

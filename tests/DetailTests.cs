@@ -1,3 +1,4 @@
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,6 +71,44 @@ namespace 志愿参谋.Tests
             width = picture.Image.Width;
             Find<Button>(detail, "button_缩小").PerformClick();
             Assert.True(picture.Image.Width < width);
+        }
+
+        [Fact]
+        public void ZoomInWorksOnCountsOfASmallMajor()
+        {
+            显示详细信息 detail = OpenDetail();
+            PictureBox picture = Find<PictureBox>(detail, "pictureBox_tubiao");
+            ClickRow(Find<DataGridView>(detail, "dataGridView1"), 1);
+            Find<RadioButton>(detail, "radioButton_人数").Checked = true;
+            Find<RadioButton>(detail, "radioButton_y2").Checked = true;
+            Assert.StartsWith("京华大学 2011年 物理学专业 录取人数", Find<Label>(detail, "label_Info").Text);
+
+            for (int i = 0; i < 2; i++)
+            {
+                int width = picture.Image.Width;
+                Find<Button>(detail, "button_放大").PerformClick();
+                Assert.True(picture.Image.Width > width);
+            }
+        }
+
+        [Fact]
+        public void PieOfZeroPlacesHasNoSlice()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("zhuanye");
+            table.Columns.Add("renshu", typeof(int));
+            table.Rows.Add("物理学", 0);
+            table.Rows.Add("法学", 0);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            Panel panel = new Panel();
+            PictureBox picture = new PictureBox();
+            MyTuBiao.DrawTuBiao(panel, picture, ds, null, MyTuBiao.ChartType.圆饼图, 0, 0, 0, 0, "");
+
+            // No place, no slice: the pie's 200 px square keeps the background.
+            Bitmap image = (Bitmap)picture.Image;
+            Assert.All(Enumerable.Range(0, 200 * image.Height),
+                i => Assert.Equal(panel.BackColor.ToArgb(), image.GetPixel(i % 200, i / 200).ToArgb()));
         }
 
         [Fact]

@@ -29,6 +29,13 @@ namespace 志愿参谋.Tests
         }
 
         [Fact]
+        public void CheckBoxIsTickedOnlyForAWholeCheckedItem()
+        {
+            MyForm.AddCheckBox(new System.Windows.Forms.Panel(), "东,山东,", "山东", 80, 8);
+            Assert.Equal("'山东'", MyForm.GetCheckBoxChecked());
+        }
+
+        [Fact]
         public void TimeUseKeepsTheLastThree()
         {
             foreach (string s in new[] { "一", "二", "三", "四" }) MyTimeUse.SetTimeUseString(s);

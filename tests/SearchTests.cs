@@ -129,14 +129,20 @@ namespace 志愿参谋.Tests
             Assert.Equal("数据错误", Likelihood("1000", null));
         }
 
-        static string Likelihood(string rank, object paiming1)
+        [Fact]
+        public void LikelihoodWhenTheMajorCountFailsIsADataError()
+        {
+            Assert.Equal("数据错误", Likelihood("1000", 1000, " "));
+        }
+
+        static string Likelihood(string rank, object paiming1, string major = "")
         {
             DataTable table = new DataTable();
             foreach (string name in new[] { "daxue", "paiming1", "paiming2", "paiming3", "paiming4" }) table.Columns.Add(name);
             table.Rows.Add("京华大学", paiming1, 2000, 2500, 4000);
             MyCalc.ds[0] = new DataSet();
             MyCalc.ds[0].Tables.Add(table);
-            MyData.Selected专业 = "";
+            MyData.Selected专业 = major;
             MyData.Selected排名 = rank;
             return MyCalc.CalcKeNengXing(new MyDb(), 0);
         }
