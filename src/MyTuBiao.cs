@@ -42,7 +42,7 @@ namespace 志愿参谋
         /// A drawing surface used only for measuring text, independent of the bitmap currently
         /// being drawn.
         /// </summary>
-        static Graphics ggg = Graphics.FromImage(new Bitmap(10, 10));
+        static Graphics measureGraphic = Graphics.FromImage(new Bitmap(10, 10));
         static Color[] ChartColor = new Color[] { Color.Red, Color.Green, Color.Yellow, Color.DarkBlue, 
             Color.Cyan, Color.Salmon, Color.Purple, Color.Coral, Color.Chocolate,Color.Gray,
             Color.Orange, Color.Magenta, Color.Navy, Color.Olive, Color.Peru, Color.Plum, Color.Purple, 
@@ -65,7 +65,7 @@ namespace 志愿参谋
         /// Adds an empty 1x1 label one pixel past the chart's bottom-right corner. The first
         /// argument is Y and the second is X.
         /// </summary>
-        static void AddLabel(Panel PanelOp, int CurY, int CutX)
+        static void AddLabel(Panel PanelOp, int CurY, int CurX)
         {
             try
             {
@@ -73,7 +73,7 @@ namespace 志愿参谋
                 NewLabel.Size = new Size(1, 1);
                 NewLabel.Name = "MyTempLabel";
                 NewLabel.Text = "";
-                NewLabel.Location = new Point(CutX + 1, CurY + 1);
+                NewLabel.Location = new Point(CurX + 1, CurY + 1);
                 PanelOp.Controls.Add(NewLabel);
                 PanelOp.Refresh();
                 System.GC.Collect();
@@ -106,7 +106,7 @@ namespace 志愿参谋
         }
         static int Get字符串宽度(string strCode, int ZiTi)
         {
-            return (int)(ggg.MeasureString(strCode, GetFont(ZiTi)).Width);
+            return (int)(measureGraphic.MeasureString(strCode, GetFont(ZiTi)).Width);
         }
         /// <summary>
         /// Measures text laid out vertically, as the rotated x-axis labels are drawn.
@@ -115,7 +115,7 @@ namespace 志愿参谋
         {
             System.Drawing.StringFormat DrawFormat = new StringFormat();
             DrawFormat.FormatFlags = StringFormatFlags.DirectionVertical;
-            return (int)(ggg.MeasureString(strCode, GetFont(ZiTi), ZiTi * 2, DrawFormat).Height);
+            return (int)(measureGraphic.MeasureString(strCode, GetFont(ZiTi), ZiTi * 2, DrawFormat).Height);
         }
         static void Draw字符串(string strCode, int ZiTi, int x1, int y1, Color UseColor, int Direction)
         {
@@ -188,10 +188,8 @@ namespace 志愿参谋
                 System.GC.Collect();
             }
             //开始画图
-            string strSayingShowUint;
-            strSayingShowUint = ShowUint;
             string[] vShowUint;
-            vShowUint = strSayingShowUint.Split(new Char[] { ',' });
+            vShowUint = ShowUint.Split(new Char[] { ',' });
             int ChengChart;//值轴分的块数
             int ChartAdd; //值轴是加还是减
             // Normal axis when max > min. Otherwise the axis is inverted for rankings: maxNumber
@@ -202,12 +200,12 @@ namespace 志愿参谋
                 ChartAdd = 0;
                 // Ceiling division into 20-pixel bands. With max 650, min 500 and Yscale 40, (150
                 // + 39) / 40 = 4 bands.
-                ChengChart = (int)((maxNumber - minNumber + Yscale - 1) / Yscale);
+                ChengChart = (maxNumber - minNumber + Yscale - 1) / Yscale;
             }
             else
             {
                 ChartAdd = 1;
-                ChengChart = (int)((minNumber - maxNumber + Yscale - 1) / Yscale);
+                ChengChart = (minNumber - maxNumber + Yscale - 1) / Yscale;
             }
             // One extra slot so row j sits at X0 + (j + 1) * Xscale, clear of the vertical axis.
             int XCishu = ds.Tables[0].Rows.Count + 1;
@@ -232,7 +230,7 @@ namespace 志愿参谋
             graphic = Graphics.FromImage(bmp);
             graphic.Clear(UsePanel.BackColor);
 
-            int AddWSize, ZuoBie_X0, ZuoBie_Y0, ZuoBie_X1, ZuoBie_Y1, XLength;
+            int AddWSize, ZuoBiao_X0, ZuoBiao_Y0, ZuoBiao_X1, ZuoBiao_Y1, XLength;
             if (ChartAdd == 0)
             {
                 AddWSize = 10 + Get字符串宽度(maxNumber.ToString(), 10);
@@ -241,25 +239,25 @@ namespace 志愿参谋
             {
                 AddWSize = 10 + Get字符串宽度(minNumber.ToString(), 10);
             }
-            ZuoBie_X0 = AddWSize;
-            ZuoBie_Y0 = 20;
-            XLength = ZuoBie_X0 + (XCishu - 1) * Xscale + (int)(Xscale / 2);
-            ZuoBie_X1 = ZuoBie_X0;
-            ZuoBie_Y1 = 20 + ChengChart * 20;
-            Draw线(Color.DarkGray, ZuoBie_X0, ZuoBie_Y0, ZuoBie_X1, ZuoBie_Y1);
+            ZuoBiao_X0 = AddWSize;
+            ZuoBiao_Y0 = 20;
+            XLength = ZuoBiao_X0 + (XCishu - 1) * Xscale + Xscale / 2;
+            ZuoBiao_X1 = ZuoBiao_X0;
+            ZuoBiao_Y1 = 20 + ChengChart * 20;
+            Draw线(Color.DarkGray, ZuoBiao_X0, ZuoBiao_Y0, ZuoBiao_X1, ZuoBiao_Y1);
 
             for (int aa = 0; aa <= ChengChart; aa++)
             {
-                Draw线(Color.DarkGray, ZuoBie_X0, ZuoBie_Y0 + aa * 20, XLength, ZuoBie_Y0 + aa * 20);
+                Draw线(Color.DarkGray, ZuoBiao_X0, ZuoBiao_Y0 + aa * 20, XLength, ZuoBiao_Y0 + aa * 20);
                 int NewNum = minNumber + (ChengChart - aa) * Yscale;
                 if (ChartAdd == 1) NewNum = maxNumber + aa * Yscale;
-                Draw字符串(NewNum.ToString(), 10, 10, ZuoBie_Y0 + aa * 20 - 10, Color.DarkGreen, 0);
+                Draw字符串(NewNum.ToString(), 10, 10, ZuoBiao_Y0 + aa * 20 - 10, Color.DarkGreen, 0);
             }
             for (int bne = 0; bne < XCishu - 1; bne++)
             {
-                Draw线(Color.DarkGray, ZuoBie_X0 + (bne + 1) * Xscale, ZuoBie_Y0, ZuoBie_X0 + (bne + 1) * Xscale, ZuoBie_Y1);
+                Draw线(Color.DarkGray, ZuoBiao_X0 + (bne + 1) * Xscale, ZuoBiao_Y0, ZuoBiao_X0 + (bne + 1) * Xscale, ZuoBiao_Y1);
                 string mm = ds.Tables[0].Rows[bne][0].ToString();
-                Draw字符串(mm, 14, ZuoBie_X0 + (bne + 1) * Xscale - 14, ZuoBie_Y1 + 2, Color.DarkRed, 1);
+                Draw字符串(mm, 14, ZuoBiao_X0 + (bne + 1) * Xscale - 14, ZuoBiao_Y1 + 2, Color.DarkRed, 1);
             }
             for (int ab = 1; ab < ds.Tables[0].Columns.Count; ab++)
             {
@@ -272,10 +270,10 @@ namespace 志愿参谋
                     string strNumber = ds.Tables[0].Rows[j][ab].ToString();
                     // Integer pixel offset above the bottom axis. With v 575, min 500 and Yscale
                     // 40, 75 * 20 / 40 = 37. Values are clamped only at the top edge, y = 20.
-                    int yy = ZuoBie_Y1 - (GetInt(strNumber) - minNumber) * 20 / Yscale;
+                    int yy = ZuoBiao_Y1 - (GetInt(strNumber) - minNumber) * 20 / Yscale;
                     if (ChartAdd == 1) yy = 20 + (GetInt(strNumber) - maxNumber) * 20 / Yscale;
                     if (yy < 20) yy = 20;
-                    Draw提示颜色(ZuoBie_X0 + (j + 1) * Xscale - 2, yy - 2, ZuoBie_X0 + (j + 1) * Xscale + 2, yy + 2, DrawChartColor);
+                    Draw提示颜色(ZuoBiao_X0 + (j + 1) * Xscale - 2, yy - 2, ZuoBiao_X0 + (j + 1) * Xscale + 2, yy + 2, DrawChartColor);
                     string TiShi;
                     if (ChartAdd == 0)
                     {
@@ -287,29 +285,29 @@ namespace 志愿参谋
                     {
                         TiShi = "分数：" + ds2.Tables[0].Rows[j][ab].ToString();
                     }
-                    Draw字符串(TiShi, strNumber, 10, ZuoBie_X0 + (j + 1) * Xscale - 10, yy - 10, Color.Black, 0);
+                    Draw字符串(TiShi, strNumber, 10, ZuoBiao_X0 + (j + 1) * Xscale - 10, yy - 10, Color.Black, 0);
                     if (j > 0)
                     {
-                        int yy2 = ZuoBie_Y1 - (GetInt(ds.Tables[0].Rows[j - 1][ab].ToString()) - minNumber) * 20 / Yscale;
+                        int yy2 = ZuoBiao_Y1 - (GetInt(ds.Tables[0].Rows[j - 1][ab].ToString()) - minNumber) * 20 / Yscale;
                         if (ChartAdd == 1) yy2 = 20 + (GetInt(ds.Tables[0].Rows[j - 1][ab].ToString()) - maxNumber) * 20 / Yscale;
                         if (yy2 < 20) yy2 = 20;
-                        Draw线(DrawChartColor, ZuoBie_X0 + j * Xscale, yy2, ZuoBie_X0 + (j + 1) * Xscale, yy);//画图
+                        Draw线(DrawChartColor, ZuoBiao_X0 + j * Xscale, yy2, ZuoBiao_X0 + (j + 1) * Xscale, yy);//画图
                     }
                 }
                 // ShowUint needs at least Columns-1 comma-separated names. Each one is drawn as a
                 // legend row 30 px below the previous one.
-                Draw字符串(vShowUint[ab - 1], 14, XLength + 20, ZuoBie_Y0 + ab * 30, Color.Black, 0);
-                Draw提示颜色(XLength + 20 + maxStyle, ZuoBie_Y0 + ab * 30, XLength + 20 + maxStyle + 20, ZuoBie_Y0 + ab * 30 + 20, DrawChartColor);
+                Draw字符串(vShowUint[ab - 1], 14, XLength + 20, ZuoBiao_Y0 + ab * 30, Color.Black, 0);
+                Draw提示颜色(XLength + 20 + maxStyle, ZuoBiao_Y0 + ab * 30, XLength + 20 + maxStyle + 20, ZuoBiao_Y0 + ab * 30 + 20, DrawChartColor);
             }
             if (ChartAdd == 1)
             {//显示我的排名
                 // The user's own rank is placed on the same inverted scale as the series.
-                int xxxx = 20 + (GetInt(MyData.Selected排名) - maxNumber) * 20 / Yscale;
-                if (xxxx < 20) xxxx = 20;
-                Draw线(Color.Red, ZuoBie_X0, xxxx, XLength, xxxx);//绘制排名线，
+                int yyPaiMing = 20 + (GetInt(MyData.Selected排名) - maxNumber) * 20 / Yscale;
+                if (yyPaiMing < 20) yyPaiMing = 20;
+                Draw线(Color.Red, ZuoBiao_X0, yyPaiMing, XLength, yyPaiMing);//绘制排名线，
                 // This legend row goes one slot below the last series entry.
-                Draw字符串("我的排名", 14, XLength + 20, ZuoBie_Y0 + 30 + ds.Tables[0].Columns.Count * 30, Color.Black, 0);
-                Draw提示颜色(XLength + 20 + maxStyle, ZuoBie_Y0 + 30 + ds.Tables[0].Columns.Count * 30, XLength + 20 + maxStyle + 20, ZuoBie_Y0 + 30 + ds.Tables[0].Columns.Count * 30 + 20, Color.Red);
+                Draw字符串("我的排名", 14, XLength + 20, ZuoBiao_Y0 + 30 + ds.Tables[0].Columns.Count * 30, Color.Black, 0);
+                Draw提示颜色(XLength + 20 + maxStyle, ZuoBiao_Y0 + 30 + ds.Tables[0].Columns.Count * 30, XLength + 20 + maxStyle + 20, ZuoBiao_Y0 + 30 + ds.Tables[0].Columns.Count * 30 + 20, Color.Red);
             }
             UsePicture.Image = bmp;
             AddLabel(UsePanel, Ysize, Xsize);
@@ -319,10 +317,8 @@ namespace 志愿参谋
             // Resetting the count here means GetTiShiString returns "" for bar charts.
             SaveTiShiIndex = 0;
             //开始画图
-            string strSayingShowUint;
-            strSayingShowUint = ShowUint;
             string[] vShowUint;
-            vShowUint = strSayingShowUint.Split(new Char[] { ',' });
+            vShowUint = ShowUint.Split(new Char[] { ',' });
 
             // The bar chart always draws upward, so inverted bounds are swapped instead of
             // flipping the axis.
@@ -333,7 +329,7 @@ namespace 志愿参谋
                 maxNumber = temp;
             }
             int ChengChart;//值轴分的块数
-            ChengChart = (int)((maxNumber - minNumber + Yscale - 1) / Yscale);
+            ChengChart = (maxNumber - minNumber + Yscale - 1) / Yscale;
 
             int mCishu, TempStyle, maxStyle, Xsize, Ysize;
             mCishu = ds.Tables[0].Columns.Count - 1;
@@ -349,31 +345,31 @@ namespace 志愿参谋
                 TempStyle = Get字符串高度(nn[0].ToString(), 14);
                 if (TempStyle > maxStyle2) maxStyle2 = TempStyle;
             }
-            Ysize = (int)(ChengChart * 20 + maxStyle2 + 40);
+            Ysize = ChengChart * 20 + maxStyle2 + 40;
             // Each row group holds one 4-pixel bar per series, so the width grows by 4 per series.
-            Xsize = (int)(mCishu * 4 + ds.Tables[0].Rows.Count * Xscale + maxStyle + 260);
+            Xsize = mCishu * 4 + ds.Tables[0].Rows.Count * Xscale + maxStyle + 260;
             System.Drawing.Bitmap bmp;
             bmp = new System.Drawing.Bitmap(Xsize, Ysize);
             graphic = Graphics.FromImage(bmp);
             graphic.Clear(UsePanel.BackColor);
 
-            int AddWSize, ZuoBie_X0, ZuoBie_Y0, ZuoBie_Y1, XLength;
+            int AddWSize, ZuoBiao_X0, ZuoBiao_Y0, ZuoBiao_Y1, XLength;
             AddWSize = 10 + Get字符串宽度(maxNumber.ToString(), 10);
-            ZuoBie_X0 = AddWSize;
-            ZuoBie_Y0 = 20;
-            XLength = ZuoBie_X0 + (ds.Tables[0].Rows.Count + 1) * Xscale + mCishu * 4;
-            ZuoBie_Y1 = (int)(20 + (ChengChart) * 20);
-            Draw线(Color.Black, ZuoBie_X0, ZuoBie_Y0, ZuoBie_X0, ZuoBie_Y0 + ChengChart * 20);//画坐标轴，竖的
+            ZuoBiao_X0 = AddWSize;
+            ZuoBiao_Y0 = 20;
+            XLength = ZuoBiao_X0 + (ds.Tables[0].Rows.Count + 1) * Xscale + mCishu * 4;
+            ZuoBiao_Y1 = 20 + ChengChart * 20;
+            Draw线(Color.Black, ZuoBiao_X0, ZuoBiao_Y0, ZuoBiao_X0, ZuoBiao_Y0 + ChengChart * 20);//画坐标轴，竖的
             for (int aa = 0; aa <= ChengChart; aa++)
             {
                 int NewNum = minNumber + (ChengChart - aa) * Yscale;
-                Draw字符串(NewNum.ToString(), 10, 10, ZuoBie_Y0 + aa * 20 - 10, Color.DarkGreen, 0);
+                Draw字符串(NewNum.ToString(), 10, 10, ZuoBiao_Y0 + aa * 20 - 10, Color.DarkGreen, 0);
             }
-            Draw线(Color.Black, ZuoBie_X0, ZuoBie_Y0 + ChengChart * 20, XLength, ZuoBie_Y0 + ChengChart * 20);//坐标轴，横的
+            Draw线(Color.Black, ZuoBiao_X0, ZuoBiao_Y0 + ChengChart * 20, XLength, ZuoBiao_Y0 + ChengChart * 20);//坐标轴，横的
             for (int bne = 0; bne < ds.Tables[0].Rows.Count; bne++)
             {
                 string mm = ds.Tables[0].Rows[bne][0].ToString();
-                Draw字符串(mm, 14, ZuoBie_X0 + (bne + 1) * Xscale + mCishu * 4 - 14, ZuoBie_Y1 + 2, Color.DarkRed, 1);
+                Draw字符串(mm, 14, ZuoBiao_X0 + (bne + 1) * Xscale + mCishu * 4 - 14, ZuoBiao_Y1 + 2, Color.DarkRed, 1);
             }
             for (int ab = 1; ab < ds.Tables[0].Columns.Count; ab++)
             {
@@ -382,16 +378,16 @@ namespace 志愿参谋
                 DrawChartColor = ChartColor[(ab - 1) % ChartColor.Length];
                 for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                 {
-                    int yy = ZuoBie_Y1 - (GetInt(ds.Tables[0].Rows[j][ab].ToString()) - minNumber) * 20 / Yscale;
-                    string xzzz = ds.Tables[0].Rows[j][ab].ToString();
+                    int yy = ZuoBiao_Y1 - (GetInt(ds.Tables[0].Rows[j][ab].ToString()) - minNumber) * 20 / Yscale;
+                    string strNumber = ds.Tables[0].Rows[j][ab].ToString();
                     if (yy < 20) yy = 20;
                     // Within its row group, series ab's bar is offset (ab + 1) * 4 px and is 4 px
                     // wide.
-                    Draw提示颜色(ZuoBie_X0 + (j + 1) * Xscale + (ab + 1) * 4, yy, ZuoBie_X0 + (j + 1) * Xscale + (ab + 1) * 4 + 4, ZuoBie_Y1, DrawChartColor);//画图
-                    Draw字符串(xzzz, 10, ZuoBie_X0 + (j + 1) * Xscale + ab * 4, yy - 14, Color.Black, 0);
+                    Draw提示颜色(ZuoBiao_X0 + (j + 1) * Xscale + (ab + 1) * 4, yy, ZuoBiao_X0 + (j + 1) * Xscale + (ab + 1) * 4 + 4, ZuoBiao_Y1, DrawChartColor);//画图
+                    Draw字符串(strNumber, 10, ZuoBiao_X0 + (j + 1) * Xscale + ab * 4, yy - 14, Color.Black, 0);
                 }
-                Draw字符串(vShowUint[ab - 1], 14, XLength + 20, ZuoBie_Y0 + ab * 30, Color.Black, 0);
-                Draw提示颜色(XLength + 20 + maxStyle, ZuoBie_Y0 + ab * 30, XLength + 20 + maxStyle + 20, ZuoBie_Y0 + ab * 30 + 20, DrawChartColor);
+                Draw字符串(vShowUint[ab - 1], 14, XLength + 20, ZuoBiao_Y0 + ab * 30, Color.Black, 0);
+                Draw提示颜色(XLength + 20 + maxStyle, ZuoBiao_Y0 + ab * 30, XLength + 20 + maxStyle + 20, ZuoBiao_Y0 + ab * 30 + 20, DrawChartColor);
             }
             UsePicture.Image = bmp;
             AddLabel(UsePanel, Ysize, Xsize);
@@ -403,10 +399,8 @@ namespace 志愿参谋
         static void Draw圆饼图(Panel UsePanel, PictureBox UsePicture, DataSet ds, int minNumber, int maxNumber, int Yscale, int Xscale, string ShowUint)
         {
             SaveTiShiIndex = 0;
-            string strSayingShowUint;
-            strSayingShowUint = ShowUint;
             string[] vShowUint;
-            vShowUint = strSayingShowUint.Split(new Char[] { ',' });
+            vShowUint = ShowUint.Split(new Char[] { ',' });
             int mCishu, TempStyle, maxStyle, SumValue, Xsize, Ysize;
             mCishu = ds.Tables[0].Rows.Count;
             maxStyle = 0;
@@ -415,9 +409,7 @@ namespace 志愿参谋
             {
                 TempStyle = Get字符串宽度(nn[0].ToString(), 14);
                 if (TempStyle > maxStyle) maxStyle = TempStyle;
-                int mcv;
-                mcv = GetInt(nn[1].ToString());
-                SumValue = SumValue + mcv;
+                SumValue = SumValue + GetInt(nn[1].ToString());
             }
             Ysize = mCishu * 30 + 40;
             // A minimum height of 200 keeps the 200 px pie, placed at Ysize / 2 - 100, inside the
@@ -451,7 +443,7 @@ namespace 志愿参谋
                 // With a zero total the percentage text shows 0.00%.
                 if (SumValue > 0)
                 {
-                    ValueK = (float)(ValueNow * 100 / SumValue);
+                    ValueK = ValueNow * 100 / SumValue;
                 }
                 else
                 {
