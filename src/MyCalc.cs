@@ -218,7 +218,7 @@ namespace 志愿参谋
                 }
                 else
                 {
-                    KeNengXing = 90 - (ipm - pm1) * 30 / (pm2 - pm1); ;
+                    KeNengXing = 90 - (ipm - pm1) * 30 / (pm2 - pm1);
                 }
                 if (KeNengXing < 60)
                 {

@@ -15,8 +15,7 @@ namespace 志愿参谋
         public static bool MyQuestion(string strInfo)
         {
             DialogResult dr = MessageBox.Show(strInfo, 作者名字 + "提示您：",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
-            string Temp= dr.ToString();
-            if(Temp=="No"){
+            if(dr == DialogResult.No){
                 return false;
             }
             return true;
@@ -51,8 +50,7 @@ namespace 志愿参谋
         {
             UsePanel = panel1;
             UsePanel.Controls.Clear();
-            string strInfo = ItemName;
-            string[] SplitItem = strInfo.Split(',');
+            string[] SplitItem = ItemName.Split(',');
             int ypos = 5;
             int xpos = 5;
             CheckBoxCount = 0;

@@ -19,8 +19,7 @@ namespace 志愿参谋
         public static string GetTimeUseString(int Line)
         {
             if (Line >= 3) return "Error";
-            DateTime newTime = DateTime.Now;
-            return UseString[Line] + "(" + newTime.ToString("yyyy年MM月dd日 HH:mm:ss") + ")";
+            return UseString[Line] + "(" + DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss") + ")";
         }
     }
 }

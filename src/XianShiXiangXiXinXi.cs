@@ -119,7 +119,7 @@ namespace 志愿参谋
                 }
                 else
                 {
-                    label_Info.Text = label_Info.Text = MyData.Selected大学 +" "+ MyData.Selected专业 + "专业 各年招生录取人数";
+                    label_Info.Text = MyData.Selected大学 +" "+ MyData.Selected专业 + "专业 各年招生录取人数";
                 }
 
                 sqlStr = "招生总人数,第一志愿录取人数";
@@ -136,7 +136,7 @@ namespace 志愿参谋
                 {
                     if (MyData.Selected专业.Equals("*"))
                     {
-                        label_Info.Text = label_Info.Text = MyData.Selected大学 + " " + MyData.Selected年份 + "年 各专业计划招生人数分布,详情见左侧表格内容";
+                        label_Info.Text = MyData.Selected大学 + " " + MyData.Selected年份 + "年 各专业计划招生人数分布,详情见左侧表格内容";
                         ds = db.GetDataSet(tbField + " from " + TbNameWhere2 + " and nian='" + SqlText(Nian) + "' and zhuanye<>'*' order by zhuanye");
                         NewShowTuBiao(MyTuBiao.ChartType.圆饼图, "");
                         return;
@@ -152,12 +152,12 @@ namespace 志愿参谋
                 }
                 if (MyData.Selected专业 == "*")
                 {
-                    label_Info.Text = label_Info.Text = MyData.Selected大学 + " " + Nian + "年 所有专业 录取人数";
+                    label_Info.Text = MyData.Selected大学 + " " + Nian + "年 所有专业 录取人数";
                     ds = db.GetDataSet(tbField + " from " + TbNameWhere2 + " and nian='" + SqlText(Nian) + "' and zhuanye<>'*' order by zhuanye");
                 }
                 else
                 {
-                    label_Info.Text = label_Info.Text = MyData.Selected大学 +" "+ Nian + "年 "+MyData.Selected专业+"专业 录取人数";
+                    label_Info.Text = MyData.Selected大学 +" "+ Nian + "年 "+MyData.Selected专业+"专业 录取人数";
                     ds = db.GetDataSet(tbField + " from "  + TbNameWhere2 + " and nian='" + SqlText(Nian) + "' and zhuanye='"
                         + SqlText(MyData.Selected专业) + "' order by nian,zhuanye");
                 }

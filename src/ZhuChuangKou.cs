@@ -218,9 +218,9 @@ namespace 志愿参谋
                 tabPage1.Width = groupBox1.Width;
             else
                 left = (tabPage1.Width - groupBox1.Width) / 2;
-            int buttomHeihgt = 0;
+            int gapHeight = 0;
             if (tabPage1.Height > 480)
-                buttomHeihgt = (tabPage1.Height - 480 + 4) / 7;
+                gapHeight = (tabPage1.Height - 480 + 4) / 7;
             groupBox1.Left = left;
             groupBox2.Left = left;
             groupBox3.Left = left;
@@ -230,13 +230,13 @@ namespace 志愿参谋
             button_下一步1.Left = (tabPage1.Width - button_下一步1.Width) / 2;
 
             ///垂直定位
-            groupBox1.Top = buttomHeihgt;
-            groupBox2.Top = groupBox1.Top + groupBox1.Height + buttomHeihgt;
-            groupBox3.Top = groupBox2.Top + groupBox2.Height + buttomHeihgt;
-            groupBox4.Top = groupBox3.Top + groupBox3.Height + buttomHeihgt;
-            groupBox5.Top = groupBox4.Top + groupBox4.Height + buttomHeihgt;
-            groupBox6.Top = groupBox5.Top + groupBox5.Height + buttomHeihgt;
-            button_下一步1.Top = groupBox6.Top + groupBox6.Height + buttomHeihgt;
+            groupBox1.Top = gapHeight;
+            groupBox2.Top = groupBox1.Top + groupBox1.Height + gapHeight;
+            groupBox3.Top = groupBox2.Top + groupBox2.Height + gapHeight;
+            groupBox4.Top = groupBox3.Top + groupBox3.Height + gapHeight;
+            groupBox5.Top = groupBox4.Top + groupBox4.Height + gapHeight;
+            groupBox6.Top = groupBox5.Top + groupBox5.Height + gapHeight;
+            button_下一步1.Top = groupBox6.Top + groupBox6.Height + gapHeight;
         }
     }
 }
